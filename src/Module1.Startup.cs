@@ -1,0 +1,219 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The C++/CLI runtime's module start-up and shut-down: the native part, the per-process part with
+/// its at-exit list, the app-domain part with its own, and the at-exit lock that both lists hold.
+/// </summary>
+internal partial class Module1
+{
+    // The reason of the last DllMain call; uint.MaxValue while none was recorded.
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    // The reason of the last vcclrit call; uint.MaxValue while none was recorded.
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+    // The native start-up: 0 uninitialized, 1 initializing, 2 initialized.
+    internal static __enative_startup_state __native_startup_state;
+
+    // fa: the native part is initialized.
+    internal static bool fa;
+
+    // fe: this load initialized the native part, so shut-down runs _cexit.
+    internal static bool fe;
+
+    // ey: the per-process part is initialized.
+    internal static bool ey;
+
+    // fb: the loads of this module not yet unloaded.
+    internal static int fb;
+
+    // gb: the size of the per-process at-exit list.
+    internal static uint gb;
+
+    // gc: the begin of the per-process at-exit list, encoded.
+    internal static unsafe void** gc;
+
+    // gd: the end of the per-process at-exit list, encoded.
+    internal static unsafe void** gd;
+
+    /// <summary>
+    /// The module's start: what a C++/CLI module constructor does when the assembly loads.
+    /// </summary>
+    [ModuleInitializer]
+    internal static unsafe void LoadModule()
+    {
+        b.LanguageSupport languageSupport;
+        ConstructLanguageSupport(&languageSupport);
+        try
+        {
+            Initialize(&languageSupport);
+        }
+        finally
+        {
+            DestroyLanguageSupport(&languageSupport);
+        }
+    }
+
+    /// <summary>
+    /// aeo: the module has per-process initialization to run.
+    /// </summary>
+    internal static bool aeo()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// aep: the module has native initialization to run.
+    /// </summary>
+    internal static bool aep()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// aer: the default domain's initialization. This process has only that domain, so the native
+    /// part and the per-process part run here, each once; a native start-up already under way is
+    /// refused.
+    /// </summary>
+    internal static void aer()
+    {
+        if (aep() && !fa)
+        {
+            if (__native_startup_state == (__enative_startup_state) 1)
+            {
+                throw new InvalidOperationException("The native start-up of the module is already under way.");
+            }
+
+            nativeState = (b.Progress.State) 1;
+            if (__native_startup_state == (__enative_startup_state) 0)
+            {
+                __native_startup_state = (__enative_startup_state) 1;
+                __native_startup_state = (__enative_startup_state) 2;
+                fe = true;
+            }
+
+            fa = true;
+            nativeState = (b.Progress.State) 2;
+        }
+
+        if (aeo() && !ey)
+        {
+            perProcessState = (b.Progress.State) 1;
+            _initatexit_m();
+            ey = true;
+            perProcessState = (b.Progress.State) 2;
+        }
+    }
+
+    /// <summary>
+    /// aff: the body of Initialize, stage by stage, each stage's message assigned before it runs.
+    /// </summary>
+    internal static unsafe void aff(b.LanguageSupport* t)
+    {
+        if (NeedsInitialization())
+        {
+            InitializeDefaultAppDomain(t);
+        }
+
+        AssignRoot((d*) t, "The C++ module failed to load during appdomain initialization.\n");
+        perAppDomainState = (b.Progress.State) 1;
+        _initatexit_app_domain();
+        perAppDomainState = (b.Progress.State) 2;
+        InitializeUninitializer(t);
+        moduleInitialized = 1;
+    }
+
+    /// <summary>
+    /// afi: tears down the per-process part when it is initialized.
+    /// </summary>
+    internal static unsafe void afi()
+    {
+        if (ey)
+        {
+            UninitializeDefaultDomain(null);
+        }
+    }
+
+    /// <summary>
+    /// afy: holds the at-exit lock object in a GC handle.
+    /// </summary>
+    internal static unsafe void afy(object value)
+    {
+        atExitLockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+    }
+
+    /// <summary>
+    /// afz: the at-exit lock object, or null without one.
+    /// </summary>
+    internal static object afz()
+    {
+        var handle = GetAtExitLockHandle();
+        return handle == null ? null : ((GCHandle) handle).Target;
+    }
+
+    /// <summary>
+    /// aga: frees the at-exit lock's GC handle.
+    /// </summary>
+    internal static unsafe void aga()
+    {
+        var handle = GetAtExitLockHandle();
+        if (handle != null)
+        {
+            ((GCHandle) handle).Free();
+            atExitLockHandle = null;
+        }
+    }
+
+    /// <summary>
+    /// Runs the app-domain at-exit functions.
+    /// </summary>
+    internal static unsafe void _app_exit_callback()
+    {
+        RunAtExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+    }
+
+    /// <summary>
+    /// Runs the per-process at-exit functions.
+    /// </summary>
+    internal static unsafe void _exit_callback()
+    {
+        RunAtExitList(ref gc, ref gd);
+    }
+
+    /// <summary>
+    /// Runs the functions of an at-exit list, last first, each once, then frees the list, clears
+    /// its pointers and releases the at-exit lock. A list that was never made is left alone.
+    /// </summary>
+    private static unsafe void RunAtExitList(ref void** begin, ref void** end)
+    {
+        if (begin == null)
+        {
+            return;
+        }
+
+        var first = (void**) _decode_pointer(begin);
+        var last = (void**) _decode_pointer(end);
+        begin = null;
+        end = null;
+        while (--last >= first)
+        {
+            ((delegate*<void>) *last)();
+        }
+
+        Marshal.FreeHGlobal((IntPtr) first);
+        ReleaseAtExitLock();
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Marks the module's start; net48 lacks the attribute, the compiler needs it.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using Xunit;
+
+public unsafe class ModuleTests
+{
+    private static int exitCalls;
+
+    [Fact]
+    public void Load_InitializesTheModule()
+    {
+        Assert.Equal(1, Module1.moduleInitialized);
+        Assert.Equal(1, Module1.fb);
+        Assert.True(Module1.ey && Module1.fa);
+        Assert.True(Module1.__onexitbegin_app_domain != null && Module1.__onexitbegin_app_domain == Module1.__onexitend_app_domain);
+        Assert.True(Module1.gc != null && Module1.gc == Module1.gd);
+        Assert.True(Module1.IsAtExitLockInitialized());
+    }
+
+    [Fact]
+    public void Load_FailsWhenNativeStartupIsUnderWay()
+    {
+        var fb = Module1.fb;
+        Module1.fa = false;
+        Module1.ey = false;
+        Module1.__native_startup_state = (__enative_startup_state) 1;
+
+        var ex = Assert.ThrowsAny<Exception>(() => Module1.LoadModule());
+
+        Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", ex.Message);
+        Assert.IsType<InvalidOperationException>(ex.InnerException);
+        Assert.Equal(fb, Module1.fb);
+        Module1.fa = Module1.ey = true;
+        Module1.__native_startup_state = (__enative_startup_state) 2;
+        Reload();
+    }
+
+    [Fact]
+    public void Unload_RunsTheExitFunctionsOnceAndTearsDownTheLastLoad()
+    {
+        exitCalls = 0;
+        var end = (void**) Module1._decode_pointer(Module1.__onexitend_app_domain);
+        *end = (delegate*<void>) &CountExitCall;
+        Module1.__onexitend_app_domain = (void**) Module1._encode_pointer(end + 1);
+
+        Module1.OnDomainUnload(null, EventArgs.Empty);
+        Module1.OnDomainUnload(null, EventArgs.Empty);
+
+        Assert.Equal(1, exitCalls);
+        Assert.False(Module1.ey || Module1.fa || Module1.fe);
+        Assert.Equal((__enative_startup_state) 0, Module1.__native_startup_state);
+        Assert.False(Module1.IsAtExitLockInitialized());
+        Reload();
+    }
+
+    private static void CountExitCall()
+    {
+        exitCalls++;
+    }
+
+    /// <summary>
+    /// Unloads what is left of the module and loads it again, as a new load of the assembly would.
+    /// </summary>
+    private static void Reload()
+    {
+        Module1.OnDomainUnload(null, EventArgs.Empty);
+        Module1.ResetModuleInitialized();
+        Module1.ResetModuleUninitialized();
+        Module1.LoadModule();
+    }
+}
