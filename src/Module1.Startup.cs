@@ -89,6 +89,7 @@ internal partial class Module1
             nativeState = (b.Progress.State) 1;
             if (__native_startup_state == (__enative_startup_state) 0)
             {
+                // The module has no native initializers to run between the two states.
                 __native_startup_state = (__enative_startup_state) 1;
                 __native_startup_state = (__enative_startup_state) 2;
                 fe = true;
