@@ -2107,11 +2107,11 @@ internal partial class Module1
                 num5 = num2;
                 num6 = 160u;
                 break;
-            // Here each byte counts as three bits. For example, 160 bytes gives 160 * 3 * 1000 /
-            // 16000 = 30 ms. The product stays exact while size * 3000 fits in a uint.
+            // Bits over bit rate as well. For example, 160 bytes gives 1280 bits, and 1280 * 1000 /
+            // 16000 = 80 ms. The product stays exact while size * 8000 fits in a uint.
             case 100:
                 num5 = num3;
-                num6 = size * 3u * 1000u / num5;
+                num6 = (size << 3) * 1000u / num5;
                 break;
             // The duration stays 0 for any other format, so callers must not rely on a nonzero
             // result.

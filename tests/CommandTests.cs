@@ -50,7 +50,7 @@ public unsafe class CommandTests
     {
         Assert.Equal(100u, Module1.GetAudioFrameDuration(null, 7, 800));
         Assert.Equal(160u, Module1.GetAudioFrameDuration(null, 64, 800));
-        Assert.Equal(30u, Module1.GetAudioFrameDuration(null, 100, 160));
+        Assert.Equal(80u, Module1.GetAudioFrameDuration(null, 100, 160));
         Assert.Equal(0u, Module1.GetAudioFrameDuration(null, 1, 800));
     }
 
