@@ -66,11 +66,11 @@ internal partial class Module1
         }
         else
         {
-            result = ald(pHttpClient, "cgi-bin/getinfo?FILE=1", ref sModelInfo, pDebugEntity, false);
+            result = SendCommand(pHttpClient, "cgi-bin/getinfo?FILE=1", ref sModelInfo, pDebugEntity, false);
             if (result == (e_QSR_RESULT) 0)
             {
                 AssignRoot((d*) ((byte*) pHttpClient + 544), sModelInfo);
-                result = ald(pHttpClient, "cgi-bin/getuid?FILE=1&vcodec=mpeg4", ref sCameraInfo, pDebugEntity, false);
+                result = SendCommand(pHttpClient, "cgi-bin/getuid?FILE=1&vcodec=mpeg4", ref sCameraInfo, pDebugEntity, false);
             }
 
             if (result == (e_QSR_RESULT) 0)
@@ -100,10 +100,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// ald: the string form of SendCommand. The body of the answer goes into sResult and gives 0;
-    /// an HTTP error status gives 1; no answer at all gives 7, and is logged.
+    /// Sends a command given as a string. The body of the answer goes into sResult and gives 0; an
+    /// HTTP error status gives 1; no answer at all gives 7, and is logged.
     /// </summary>
-    internal static unsafe e_QSR_RESULT ald(
+    internal static unsafe e_QSR_RESULT SendCommand(
         CqhPanasonicHttpClient* t,
         string sCommand,
         ref string sResult,
@@ -136,7 +136,7 @@ internal partial class Module1
         }
         catch (WebException ex)
         {
-            akx(t, "CqhPanasonicHttpClient::SendCommand", ex.Message, pDebugEntity);
+            LogHttpError(t, "CqhPanasonicHttpClient::SendCommand", ex.Message, pDebugEntity);
             return (e_QSR_RESULT) 7;
         }
 
@@ -144,9 +144,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// akx: logs an HTTP failure of the named function through the debug entity.
+    /// Logs an HTTP failure of the named function through the debug entity.
     /// </summary>
-    internal static unsafe void akx(CqhPanasonicHttpClient* t, string sFunction, string sMessage, s_DebugEntity* pDebugEntity)
+    internal static unsafe void LogHttpError(CqhPanasonicHttpClient* t, string sFunction, string sMessage, s_DebugEntity* pDebugEntity)
     {
         var szFunction = Marshal.StringToHGlobalAnsi(sFunction);
         var szMessage = Marshal.StringToHGlobalAnsi(sMessage);
@@ -162,25 +162,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// ahs: reports a command's completion to the host.
+    /// Reports a command's completion to the host.
     /// </summary>
-    internal static unsafe void ahs(CqhPanasonic* t, e_QSR_RESULT eResult, uint nContextID)
+    internal static unsafe void NotifyCommandDone(CqhPanasonic* t, e_QSR_RESULT eResult, uint nContextID)
     {
         NotifyGeneralDone((CqhHardware*) t, eResult, nContextID, 0u);
     }
 
     /// <summary>
-    /// ajb: storage for _Count device list nodes.
+    /// Storage for _Count device list nodes.
     /// </summary>
-    internal static unsafe std.bk._Node* ajb(uint _Count, int __unnamed001)
+    internal static unsafe std.bk._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
     {
         return (std.bk._Node*) @new(_Count * (uint) sizeof(std.bk._Node));
     }
 
     /// <summary>
-    /// anf: storage for _Count frame list nodes.
+    /// Storage for _Count frame list nodes.
     /// </summary>
-    internal static unsafe std.bl._Node* anf(uint _Count, int __unnamed001)
+    internal static unsafe std.bl._Node* AllocateFrameNodes(uint _Count, int __unnamed001)
     {
         return (std.bl._Node*) @new(_Count * (uint) sizeof(std.bl._Node));
     }

@@ -17,26 +17,26 @@ internal partial class Module1
     // The native start-up: 0 uninitialized, 1 initializing, 2 initialized.
     internal static __enative_startup_state __native_startup_state;
 
-    // fa: the native part is initialized.
-    internal static bool fa;
+    // The native part is initialized.
+    internal static bool nativeInitialized;
 
-    // fe: this load initialized the native part, so shut-down runs _cexit.
-    internal static bool fe;
+    // This load initialized the native part, so shut-down runs _cexit.
+    internal static bool nativeStartedHere;
 
-    // ey: the per-process part is initialized.
-    internal static bool ey;
+    // The per-process part is initialized.
+    internal static bool perProcessInitialized;
 
-    // fb: the loads of this module not yet unloaded.
-    internal static int fb;
+    // The loads of this module not yet unloaded.
+    internal static int loadCount;
 
-    // gb: the size of the per-process at-exit list.
-    internal static uint gb;
+    // The size of the per-process at-exit list.
+    internal static uint __exit_list_size;
 
-    // gc: the begin of the per-process at-exit list, encoded.
-    internal static unsafe void** gc;
+    // The begin of the per-process at-exit list, encoded.
+    internal static unsafe void** __onexitbegin_m;
 
-    // gd: the end of the per-process at-exit list, encoded.
-    internal static unsafe void** gd;
+    // The end of the per-process at-exit list, encoded.
+    internal static unsafe void** __onexitend_m;
 
     /// <summary>
     /// The module's start: what a C++/CLI module constructor does when the assembly loads.
@@ -57,29 +57,29 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// aeo: the module has per-process initialization to run.
+    /// The module has per-process initialization to run.
     /// </summary>
-    internal static bool aeo()
+    internal static bool HasPerProcess()
     {
         return true;
     }
 
     /// <summary>
-    /// aep: the module has native initialization to run.
+    /// The module has native initialization to run.
     /// </summary>
-    internal static bool aep()
+    internal static bool HasNative()
     {
         return true;
     }
 
     /// <summary>
-    /// aer: the default domain's initialization. This process has only that domain, so the native
+    /// The default domain's initialization. This process has only that domain, so the native
     /// part and the per-process part run here, each once; a native start-up already under way is
     /// refused.
     /// </summary>
-    internal static void aer()
+    internal static void InitializeDefaultDomain()
     {
-        if (aep() && !fa)
+        if (HasNative() && !nativeInitialized)
         {
             if (__native_startup_state == (__enative_startup_state) 1)
             {
@@ -92,26 +92,26 @@ internal partial class Module1
                 // The module has no native initializers to run between the two states.
                 __native_startup_state = (__enative_startup_state) 1;
                 __native_startup_state = (__enative_startup_state) 2;
-                fe = true;
+                nativeStartedHere = true;
             }
 
-            fa = true;
+            nativeInitialized = true;
             nativeState = (b.Progress.State) 2;
         }
 
-        if (aeo() && !ey)
+        if (HasPerProcess() && !perProcessInitialized)
         {
             perProcessState = (b.Progress.State) 1;
             _initatexit_m();
-            ey = true;
+            perProcessInitialized = true;
             perProcessState = (b.Progress.State) 2;
         }
     }
 
     /// <summary>
-    /// aff: the body of Initialize, stage by stage, each stage's message assigned before it runs.
+    /// The body of Initialize, stage by stage, each stage's message assigned before it runs.
     /// </summary>
-    internal static unsafe void aff(b.LanguageSupport* t)
+    internal static unsafe void InitializeCore(b.LanguageSupport* t)
     {
         if (NeedsInitialization())
         {
@@ -127,37 +127,37 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// afi: tears down the per-process part when it is initialized.
+    /// Tears down the per-process part when it is initialized.
     /// </summary>
-    internal static unsafe void afi()
+    internal static unsafe void UninitializePerProcess()
     {
-        if (ey)
+        if (perProcessInitialized)
         {
             UninitializeDefaultDomain(null);
         }
     }
 
     /// <summary>
-    /// afy: holds the at-exit lock object in a GC handle.
+    /// Holds the at-exit lock object in a GC handle.
     /// </summary>
-    internal static unsafe void afy(object value)
+    internal static unsafe void SetAtExitLock(object value)
     {
         atExitLockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
     /// <summary>
-    /// afz: the at-exit lock object, or null without one.
+    /// The at-exit lock object, or null without one.
     /// </summary>
-    internal static object afz()
+    internal static object GetAtExitLock()
     {
         var handle = GetAtExitLockHandle();
         return handle == null ? null : ((GCHandle) handle).Target;
     }
 
     /// <summary>
-    /// aga: frees the at-exit lock's GC handle.
+    /// Frees the at-exit lock's GC handle.
     /// </summary>
-    internal static unsafe void aga()
+    internal static unsafe void FreeAtExitLock()
     {
         var handle = GetAtExitLockHandle();
         if (handle != null)
@@ -180,7 +180,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void _exit_callback()
     {
-        RunAtExitList(ref gc, ref gd);
+        RunAtExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     /// <summary>

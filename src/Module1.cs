@@ -790,7 +790,7 @@ internal partial class Module1
     internal static bool NeedsInitialization()
     {
         int result;
-        if (aeo() && !ey || aep() && !fa && Module1.__native_startup_state == (__enative_startup_state)0)
+        if (HasPerProcess() && !perProcessInitialized || HasNative() && !nativeInitialized && Module1.__native_startup_state == (__enative_startup_state)0)
         {
             result = 1;
         }
@@ -840,7 +840,7 @@ internal partial class Module1
     internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* t)
     {
         AssignRoot((d*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        aer();
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
@@ -863,14 +863,14 @@ internal partial class Module1
     internal static unsafe int UninitializeDefaultDomain(void* cookie)
     {
         Module1._exit_callback();
-        ey = false;
-        if (fe)
+        perProcessInitialized = false;
+        if (nativeStartedHere)
         {
             _cexit();
             Module1.__native_startup_state = (__enative_startup_state)0;
-            fe = false;
+            nativeStartedHere = false;
         }
-        fa = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -884,11 +884,11 @@ internal partial class Module1
         {
             // The decrement is taken before the callbacks run, so that exactly one domain, the one
             // that brings the count to zero, runs the process-wide teardown.
-            bool num = Interlocked.Decrement(ref fb) == 0;
+            bool num = Interlocked.Decrement(ref loadCount) == 0;
             Module1._app_exit_callback();
             if ((byte)(num ? 1 : 0) != 0)
             {
-                afi();
+                UninitializePerProcess();
             }
         }
     }
@@ -903,11 +903,11 @@ internal partial class Module1
     {
         try
         {
-            bool num = Interlocked.Decrement(ref fb) == 0;
+            bool num = Interlocked.Decrement(ref loadCount) == 0;
             RunAppExitCallbacks();
             if (num)
             {
-                afi();
+                UninitializePerProcess();
             }
         }
         catch (Exception ex)
@@ -940,10 +940,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref fb);
+                Interlocked.Increment(ref loadCount);
                 flag = true;
             }
-            aff(t);
+            InitializeCore(t);
         }
         catch (Exception ex)
         {
@@ -1043,7 +1043,7 @@ internal partial class Module1
     internal static bool IsAtExitLockInitialized()
     {
         int result;
-        if (afz() == null)
+        if (GetAtExitLock() == null)
         {
             result = 0;
         }
@@ -1066,7 +1066,7 @@ internal partial class Module1
         {
             var obj = new object();
             atExitLockHandle = null;
-            afy(obj);
+            SetAtExitLock(obj);
             atExitLockRefCount = 0;
         }
 
@@ -1091,7 +1091,7 @@ internal partial class Module1
         atExitLockRefCount--;
         if (atExitLockRefCount == 0)
         {
-            aga();
+            FreeAtExitLock();
         }
     }
 
@@ -1107,9 +1107,9 @@ internal partial class Module1
         if (TryAddRefAtExitLock() == flag)
         {
             var intPtr = Marshal.AllocHGlobal(128);
-            gc = (void**) _encode_pointer(intPtr.ToPointer());
-            gd = gc;
-            gb = 32u;
+            __onexitbegin_m = (void**) _encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
 
@@ -1300,7 +1300,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe e_QSR_RESULT RejectCameraCommand(CqhPanasonic* t, uint nCameraNumber, uint nContextID)
     {
-        ahs(t, (e_QSR_RESULT) 1, nContextID);
+        NotifyCommandDone(t, (e_QSR_RESULT) 1, nContextID);
         var result = (e_QSR_RESULT) 0;
         return result;
     }
@@ -1366,7 +1366,7 @@ internal partial class Module1
         string text2 = null;
         text = "cgi-bin/set_basic?";
         text2 = "";
-        var iResult = ald((CqhPanasonicHttpClient*) (*(int*) ((byte*) t + 1208)), text, ref text2, (s_DebugEntity*) ((byte*) t + 876),
+        var iResult = SendCommand((CqhPanasonicHttpClient*) (*(int*) ((byte*) t + 1208)), text, ref text2, (s_DebugEntity*) ((byte*) t + 876),
             false);
         if (iResult == (e_QSR_RESULT)7)
         {
@@ -1487,7 +1487,7 @@ internal partial class Module1
         std.bm* t,
         uint _Count)
     {
-        var result = ajb(_Count, 0);
+        var result = AllocateDeviceNodes(_Count, 0);
         return result;
     }
 
@@ -1866,7 +1866,7 @@ internal partial class Module1
         catch (Exception ex2)
         {
             ex = ex2;
-            akx(t, "CqhPanasonicHttpClient::GetHttpWebResponse", ex.Message, pDebugEntity);
+            LogHttpError(t, "CqhPanasonicHttpClient::GetHttpWebResponse", ex.Message, pDebugEntity);
             result = null;
             return result;
         }
@@ -1911,7 +1911,7 @@ internal partial class Module1
         catch (Exception ex2)
         {
             ex = ex2;
-            akx(t, "CqhPanasonicHttpClient::GetHttpStream", ex.Message, pDebugEntity);
+            LogHttpError(t, "CqhPanasonicHttpClient::GetHttpStream", ex.Message, pDebugEntity);
             result = null;
         }
 
@@ -1972,7 +1972,7 @@ internal partial class Module1
     {
         string command = new string(szCommand);
         var result_Path = "";
-        var result = ald(t, command, ref result_Path, pDebugEntity, bKeepAlive);
+        var result = SendCommand(t, command, ref result_Path, pDebugEntity, bKeepAlive);
         return result;
     }
 
@@ -2329,7 +2329,7 @@ internal partial class Module1
         std.bo* t,
         uint _Count)
     {
-        var result = anf(_Count, 0);
+        var result = AllocateFrameNodes(_Count, 0);
         return result;
     }
 

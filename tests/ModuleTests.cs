@@ -9,27 +9,27 @@ public unsafe class ModuleTests
     public void Load_InitializesTheModule()
     {
         Assert.Equal(1, Module1.moduleInitialized);
-        Assert.Equal(1, Module1.fb);
-        Assert.True(Module1.ey && Module1.fa);
+        Assert.Equal(1, Module1.loadCount);
+        Assert.True(Module1.perProcessInitialized && Module1.nativeInitialized);
         Assert.True(Module1.__onexitbegin_app_domain != null && Module1.__onexitbegin_app_domain == Module1.__onexitend_app_domain);
-        Assert.True(Module1.gc != null && Module1.gc == Module1.gd);
+        Assert.True(Module1.__onexitbegin_m != null && Module1.__onexitbegin_m == Module1.__onexitend_m);
         Assert.True(Module1.IsAtExitLockInitialized());
     }
 
     [Fact]
     public void Load_FailsWhenNativeStartupIsUnderWay()
     {
-        var fb = Module1.fb;
-        Module1.fa = false;
-        Module1.ey = false;
+        var loadCount = Module1.loadCount;
+        Module1.nativeInitialized = false;
+        Module1.perProcessInitialized = false;
         Module1.__native_startup_state = (__enative_startup_state) 1;
 
         var ex = Assert.ThrowsAny<Exception>(() => Module1.LoadModule());
 
         Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", ex.Message);
         Assert.IsType<InvalidOperationException>(ex.InnerException);
-        Assert.Equal(fb, Module1.fb);
-        Module1.fa = Module1.ey = true;
+        Assert.Equal(loadCount, Module1.loadCount);
+        Module1.nativeInitialized = Module1.perProcessInitialized = true;
         Module1.__native_startup_state = (__enative_startup_state) 2;
         Reload();
     }
@@ -46,7 +46,7 @@ public unsafe class ModuleTests
         Module1.OnDomainUnload(null, EventArgs.Empty);
 
         Assert.Equal(1, exitCalls);
-        Assert.False(Module1.ey || Module1.fa || Module1.fe);
+        Assert.False(Module1.perProcessInitialized || Module1.nativeInitialized || Module1.nativeStartedHere);
         Assert.Equal((__enative_startup_state) 0, Module1.__native_startup_state);
         Assert.False(Module1.IsAtExitLockInitialized());
         Reload();
