@@ -25,11 +25,11 @@ internal partial class Module1
     {
         *(int*) ((int*) t + 3) = (int) nPort;
         strcpy_s((sbyte*) ((int*) t + 4), 16u, szAddress);
-        CopyName((a.bu*) ((int*) t + 8), szUser);
-        CopyName((a.bu*) ((int*) t + 72), szPassword);
-        ConstructRoot((d*) ((byte*) t + 544), "");
-        ConstructRoot((d*) ((byte*) t + 548), "");
-        ConstructRoot((d*) ((byte*) t + 552));
+        CopyName((NameBuffer*) ((int*) t + 8), szUser);
+        CopyName((NameBuffer*) ((int*) t + 72), szPassword);
+        ConstructRoot((StringRoot*) ((byte*) t + 544), "");
+        ConstructRoot((StringRoot*) ((byte*) t + 548), "");
+        ConstructRoot((StringRoot*) ((byte*) t + 552));
         *(int*) ((int*) t + 139) = 0;
         *(int*) ((int*) t + 140) = 0;
         *(int*) ((int*) t + 141) = nTimeout;
@@ -69,13 +69,13 @@ internal partial class Module1
             result = SendCommand(pHttpClient, "cgi-bin/getinfo?FILE=1", ref sModelInfo, pDebugEntity, false);
             if (result == (e_QSR_RESULT) 0)
             {
-                AssignRoot((d*) ((byte*) pHttpClient + 544), sModelInfo);
+                AssignRoot((StringRoot*) ((byte*) pHttpClient + 544), sModelInfo);
                 result = SendCommand(pHttpClient, "cgi-bin/getuid?FILE=1&vcodec=mpeg4", ref sCameraInfo, pDebugEntity, false);
             }
 
             if (result == (e_QSR_RESULT) 0)
             {
-                AssignRoot((d*) ((byte*) pHttpClient + 548), sCameraInfo);
+                AssignRoot((StringRoot*) ((byte*) pHttpClient + 548), sCameraInfo);
                 ParseDeliveryMethod(pHttpClient);
                 if (GetDeliveryMethod(pHttpClient) == CqhPanasonicHttpClient.PanasonicDeliveryMethod.eMulticast)
                 {
@@ -172,16 +172,16 @@ internal partial class Module1
     /// <summary>
     /// Storage for _Count device list nodes.
     /// </summary>
-    internal static unsafe std.bk._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
+    internal static unsafe std.DeviceListNodes._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
     {
-        return (std.bk._Node*) @new(_Count * (uint) sizeof(std.bk._Node));
+        return (std.DeviceListNodes._Node*) @new(_Count * (uint) sizeof(std.DeviceListNodes._Node));
     }
 
     /// <summary>
     /// Storage for _Count frame list nodes.
     /// </summary>
-    internal static unsafe std.bl._Node* AllocateFrameNodes(uint _Count, int __unnamed001)
+    internal static unsafe std.FrameListNodes._Node* AllocateFrameNodes(uint _Count, int __unnamed001)
     {
-        return (std.bl._Node*) @new(_Count * (uint) sizeof(std.bl._Node));
+        return (std.FrameListNodes._Node*) @new(_Count * (uint) sizeof(std.FrameListNodes._Node));
     }
 }

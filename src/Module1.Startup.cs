@@ -44,7 +44,7 @@ internal partial class Module1
     [ModuleInitializer]
     internal static unsafe void LoadModule()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         ConstructLanguageSupport(&languageSupport);
         try
         {
@@ -86,7 +86,7 @@ internal partial class Module1
                 throw new InvalidOperationException("The native start-up of the module is already under way.");
             }
 
-            nativeState = (b.Progress.State) 1;
+            nativeState = (CrtImplementationDetails.Progress.State) 1;
             if (__native_startup_state == (__enative_startup_state) 0)
             {
                 // The module has no native initializers to run between the two states.
@@ -96,32 +96,32 @@ internal partial class Module1
             }
 
             nativeInitialized = true;
-            nativeState = (b.Progress.State) 2;
+            nativeState = (CrtImplementationDetails.Progress.State) 2;
         }
 
         if (HasPerProcess() && !perProcessInitialized)
         {
-            perProcessState = (b.Progress.State) 1;
+            perProcessState = (CrtImplementationDetails.Progress.State) 1;
             _initatexit_m();
             perProcessInitialized = true;
-            perProcessState = (b.Progress.State) 2;
+            perProcessState = (CrtImplementationDetails.Progress.State) 2;
         }
     }
 
     /// <summary>
     /// The body of Initialize, stage by stage, each stage's message assigned before it runs.
     /// </summary>
-    internal static unsafe void InitializeCore(b.LanguageSupport* t)
+    internal static unsafe void InitializeCore(CrtImplementationDetails.LanguageSupport* t)
     {
         if (NeedsInitialization())
         {
             InitializeDefaultAppDomain(t);
         }
 
-        AssignRoot((d*) t, "The C++ module failed to load during appdomain initialization.\n");
-        perAppDomainState = (b.Progress.State) 1;
+        AssignRoot((StringRoot*) t, "The C++ module failed to load during appdomain initialization.\n");
+        perAppDomainState = (CrtImplementationDetails.Progress.State) 1;
         _initatexit_app_domain();
-        perAppDomainState = (b.Progress.State) 2;
+        perAppDomainState = (CrtImplementationDetails.Progress.State) 2;
         InitializeUninitializer(t);
         moduleInitialized = 1;
     }

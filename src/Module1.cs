@@ -20,19 +20,19 @@ internal partial class Module1
     internal static int moduleInitialized;
 
     [FixedAddressValueType]
-    internal static b.Progress.State vtablesState;
+    internal static CrtImplementationDetails.Progress.State vtablesState;
 
     [FixedAddressValueType]
-    internal static b.Progress.State nativeState;
+    internal static CrtImplementationDetails.Progress.State nativeState;
 
     [FixedAddressValueType]
     internal static bool dllMainEntered;
 
     [FixedAddressValueType]
-    internal static b.Progress.State perProcessState;
+    internal static CrtImplementationDetails.Progress.State perProcessState;
 
     [FixedAddressValueType]
-    internal static b.Progress.State perAppDomainState;
+    internal static CrtImplementationDetails.Progress.State perAppDomainState;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -95,11 +95,11 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.m* ConstructBadAlloc(std.m* p0, std.m* p1);
+    public static extern unsafe std.bad_alloc* ConstructBadAlloc(std.bad_alloc* p0, std.bad_alloc* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void DestroyBadAlloc(std.m* p0);
+    public static extern unsafe void DestroyBadAlloc(std.bad_alloc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -139,7 +139,7 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.m* ConstructBadAlloc(std.m* p0, sbyte* p1);
+    public static extern unsafe std.bad_alloc* ConstructBadAlloc(std.bad_alloc* p0, sbyte* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -819,34 +819,34 @@ internal partial class Module1
 
     internal static void ResetNativeState()
     {
-        nativeState = (b.Progress.State)0;
+        nativeState = (CrtImplementationDetails.Progress.State)0;
     }
 
     internal static void ResetPerProcessState()
     {
-        perProcessState = (b.Progress.State)0;
+        perProcessState = (CrtImplementationDetails.Progress.State)0;
     }
 
     internal static void ResetPerAppDomainState()
     {
-        perAppDomainState = (b.Progress.State)0;
+        perAppDomainState = (CrtImplementationDetails.Progress.State)0;
     }
 
     internal static void ResetVtablesState()
     {
-        vtablesState = (b.Progress.State)0;
+        vtablesState = (CrtImplementationDetails.Progress.State)0;
     }
 
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* t)
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* t)
     {
-        AssignRoot((d*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        AssignRoot((StringRoot*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void InitializeUninitializer(b.LanguageSupport* t)
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* t)
     {
-        AssignRoot((d*)t, "The C++ module failed to load during registration for the unload events.\n");
+        AssignRoot((StringRoot*)t, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
     }
 
@@ -899,7 +899,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void Cleanup(b.LanguageSupport* t, Exception innerException)
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* t, Exception innerException)
     {
         try
         {
@@ -927,13 +927,13 @@ internal partial class Module1
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static unsafe void Initialize(b.LanguageSupport* t)
+    internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* t)
     {
         var flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            AssignRoot((d*)t, "The C++ module failed to load.\n");
+            AssignRoot((StringRoot*)t, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -956,7 +956,7 @@ internal partial class Module1
 
             // The message reported is whichever stage text was last assigned to the root before
             // the failure.
-            ThrowModuleLoadException(GetRootString((d*)t), ex);
+            ThrowModuleLoadException(GetRootString((StringRoot*)t), ex);
         }
         catch
         {
@@ -965,19 +965,19 @@ internal partial class Module1
                 Cleanup(t, null);
             }
 
-            ThrowModuleLoadException(GetRootString((d*)t), (Exception)null);
+            ThrowModuleLoadException(GetRootString((StringRoot*)t), (Exception)null);
         }
     }
 
-    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* t)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* t)
     {
-        ConstructRoot((d*)t);
+        ConstructRoot((StringRoot*)t);
         return t;
     }
 
-    internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* t)
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* t)
     {
-        DestroyRoot((d*)t);
+        DestroyRoot((StringRoot*)t);
     }
 
     /// <summary>
@@ -986,7 +986,7 @@ internal partial class Module1
     /// paired with a Destroy, or the handle and its target stay alive.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe d* ConstructRoot(d* t)
+    internal static unsafe StringRoot* ConstructRoot(StringRoot* t)
     {
         var zero = (IntPtr) GCHandle.Alloc(null);
         *(int*) t = zero.ToInt32();
@@ -997,7 +997,7 @@ internal partial class Module1
     /// Frees the handle and zeroes the slot so that a stale value is not reused as a handle.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe void DestroyRoot(d* t)
+    internal static unsafe void DestroyRoot(StringRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -1010,7 +1010,7 @@ internal partial class Module1
     /// Construct call.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe d* AssignRoot(d* t0, string t)
+    internal static unsafe StringRoot* AssignRoot(StringRoot* t0, string t)
     {
         var result = t0;
         var intPtr = new IntPtr(*(int*) t0);
@@ -1019,7 +1019,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe string GetRootString(d* t)
+    internal static unsafe string GetRootString(StringRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -1138,7 +1138,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -1402,89 +1402,89 @@ internal partial class Module1
     /// The list keeps its sentinel head node at offset 20. Begin is the head's next node and end is
     /// the head itself, so an empty list gives begin equal to end.
     /// </summary>
-    internal static unsafe std.be.bg* GetDeviceListBegin(
-        std.be* t,
-        std.be.bg* aResult)
+    internal static unsafe std.DeviceList.Iterator* GetDeviceListBegin(
+        std.DeviceList* t,
+        std.DeviceList.Iterator* aResult)
     {
-        ConstructIterator(aResult, *GetNextNode(*(std.bk._Node**) ((byte*) t + 20)), t);
+        ConstructIterator(aResult, *GetNextNode(*(std.DeviceListNodes._Node**) ((byte*) t + 20)), t);
         var result = aResult;
         return result;
     }
 
-    internal static unsafe std.be.bg* GetDeviceListEnd(
-        std.be* t,
-        std.be.bg* aResult)
+    internal static unsafe std.DeviceList.Iterator* GetDeviceListEnd(
+        std.DeviceList* t,
+        std.DeviceList.Iterator* aResult)
     {
-        ConstructIterator(aResult, *(std.bk._Node**) ((byte*) t + 20), t);
+        ConstructIterator(aResult, *(std.DeviceListNodes._Node**) ((byte*) t + 20), t);
         var result = aResult;
         return result;
     }
 
-    internal static unsafe std.bk._Node** GetNextNode(std.bk._Node* _Pnode)
+    internal static unsafe std.DeviceListNodes._Node** GetNextNode(std.DeviceListNodes._Node* _Pnode)
     {
-        std.bk._Node** result = (std.bk._Node**) ((int*) _Pnode + 0);
+        std.DeviceListNodes._Node** result = (std.DeviceListNodes._Node**) ((int*) _Pnode + 0);
         return result;
     }
 
-    internal static unsafe std.bk._Node** GetPrevNode(std.bk._Node* _Pnode)
+    internal static unsafe std.DeviceListNodes._Node** GetPrevNode(std.DeviceListNodes._Node* _Pnode)
     {
-        std.bk._Node** result = (std.bk._Node**) ((byte*) _Pnode + 4);
+        std.DeviceListNodes._Node** result = (std.DeviceListNodes._Node**) ((byte*) _Pnode + 4);
         return result;
     }
 
     internal static unsafe void DeallocateNode(
-        std.bm* t,
-        std.bk._Node* _Ptr,
+        std.DeviceNodeAllocator* t,
+        std.DeviceListNodes._Node* _Ptr,
         uint _Count)
     {
         delete(_Ptr);
     }
 
     internal static unsafe void DestroyNodeSlot(
-        std.bn* t,
-        std.bk._Node** _Ptr)
+        std.DeviceNodePointerAllocator* t,
+        std.DeviceListNodes._Node** _Ptr)
     {
         DestroyNodePointer(_Ptr);
     }
 
-    internal static unsafe std.be.bg* ConstructIterator(
-        std.be.bg* t,
-        std.bk._Node* _Pnode,
-        std.be* _Plist)
+    internal static unsafe std.DeviceList.Iterator* ConstructIterator(
+        std.DeviceList.Iterator* t,
+        std.DeviceListNodes._Node* _Pnode,
+        std.DeviceList* _Plist)
     {
-        ConstructConstIterator((std.be.bf*) t, _Pnode, _Plist);
+        ConstructConstIterator((std.DeviceList.ConstIterator*) t, _Pnode, _Plist);
         var result = t;
         return result;
     }
 
-    internal static unsafe std.bk._Node* GetIteratorNode(std.be.bf* t)
+    internal static unsafe std.DeviceListNodes._Node* GetIteratorNode(std.DeviceList.ConstIterator* t)
     {
-        var result = *(std.bk._Node**) ((int*) t + 1);
+        var result = *(std.DeviceListNodes._Node**) ((int*) t + 1);
         return result;
     }
 
-    internal static unsafe CqhDevice** GetNodeDevice(std.bk._Node* _Pnode)
+    internal static unsafe CqhDevice** GetNodeDevice(std.DeviceListNodes._Node* _Pnode)
     {
         CqhDevice** result = (CqhDevice**) ((int*) _Pnode + 2);
         return result;
     }
 
-    internal static unsafe uint GetDeviceListMaxSize(std.be* t)
+    internal static unsafe uint GetDeviceListMaxSize(std.DeviceList* t)
     {
-        var result = GetDeviceAllocatorMaxSize((std.bq*) ((byte*) t + 16));
+        var result = GetDeviceAllocatorMaxSize((std.DeviceAllocator*) ((byte*) t + 16));
         return result;
     }
 
     internal static unsafe void ConstructDeviceSlot(
-        std.bq* t,
+        std.DeviceAllocator* t,
         CqhDevice** _Ptr,
         CqhDevice** _Val)
     {
         ConstructDevicePointer(_Ptr, _Val);
     }
 
-    internal static unsafe std.bk._Node* AllocateNode(
-        std.bm* t,
+    internal static unsafe std.DeviceListNodes._Node* AllocateNode(
+        std.DeviceNodeAllocator* t,
         uint _Count)
     {
         var result = AllocateDeviceNodes(_Count, 0);
@@ -1492,9 +1492,9 @@ internal partial class Module1
     }
 
     internal static unsafe void ConstructNodeSlot(
-        std.bn* t,
-        std.bk._Node** _Ptr,
-        std.bk._Node** _Val)
+        std.DeviceNodePointerAllocator* t,
+        std.DeviceListNodes._Node** _Ptr,
+        std.DeviceListNodes._Node** _Val)
     {
         ConstructNodePointer(_Ptr, _Val);
     }
@@ -1503,10 +1503,10 @@ internal partial class Module1
     /// The node is stored before the null-list check, and a null list raises the runtime's
     /// invalid-parameter handler.
     /// </summary>
-    internal static unsafe std.be.bf* ConstructConstIterator(std.be.bf* t, std.bk._Node* _Pnode, std.be* _Plist)
+    internal static unsafe std.DeviceList.ConstIterator* ConstructConstIterator(std.DeviceList.ConstIterator* t, std.DeviceListNodes._Node* _Pnode, std.DeviceList* _Plist)
     {
-        ConstructIteratorBase((std.br*) t);
-        *(std.bk._Node**) ((int*) t + 1) = _Pnode;
+        ConstructIteratorBase((std.DeviceIteratorBase*) t);
+        *(std.DeviceListNodes._Node**) ((int*) t + 1) = _Pnode;
         if (_Plist == null)
         {
             _invalid_parameter_noinfo();
@@ -1516,13 +1516,13 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe std.br* ConstructIteratorBase(std.br* t)
+    internal static unsafe std.DeviceIteratorBase* ConstructIteratorBase(std.DeviceIteratorBase* t)
     {
-        ConstructIteratorBaseAux((std.bs*) t);
+        ConstructIteratorBaseAux((std.DeviceIteratorBaseAux*) t);
         return t;
     }
 
-    internal static unsafe std.bs* ConstructIteratorBaseAux(std.bs* t)
+    internal static unsafe std.DeviceIteratorBaseAux* ConstructIteratorBaseAux(std.DeviceIteratorBaseAux* t)
     {
         InitIteratorBase((std._Iterator_base_aux*) t);
         return t;
@@ -1532,7 +1532,7 @@ internal partial class Module1
     /// 1073741823 is 2^30 - 1, the largest count of 4-byte elements whose byte size still fits in
     /// 32 bits. The comparison against 0 always takes the first branch.
     /// </summary>
-    internal static unsafe uint GetDeviceAllocatorMaxSize(std.bq* t)
+    internal static unsafe uint GetDeviceAllocatorMaxSize(std.DeviceAllocator* t)
     {
         const uint num = 1073741823;
         var num2 = 0u;
@@ -1554,13 +1554,13 @@ internal partial class Module1
     /// The destination must hold at least 256 bytes. strcpy_s fails rather than truncating when the
     /// source is longer.
     /// </summary>
-    internal static unsafe int CopyName(a.bu* _Dest, sbyte* _Source)
+    internal static unsafe int CopyName(NameBuffer* _Dest, sbyte* _Source)
     {
         var result = strcpy_s((sbyte*) _Dest, 256u, _Source);
         return result;
     }
 
-    internal static unsafe void DestroyNodePointer(std.bk._Node** _Ptr)
+    internal static unsafe void DestroyNodePointer(std.DeviceListNodes._Node** _Ptr)
     {
     }
 
@@ -1580,11 +1580,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructNodePointer(std.bk._Node** _Ptr, std.bk._Node** _Val)
+    internal static unsafe void ConstructNodePointer(std.DeviceListNodes._Node** _Ptr, std.DeviceListNodes._Node** _Val)
     {
-        std.bk._Node** value;
+        std.DeviceListNodes._Node** value;
         void* where = _Ptr;
-        value = (std.bk._Node**) @new(4u, where);
+        value = (std.DeviceListNodes._Node**) @new(4u, where);
         if (value != null)
         {
             *(int*) value = *(int*) _Val;
@@ -1751,7 +1751,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ParseDeliveryMethod(CqhPanasonicHttpClient* t)
     {
-        if (RootToString((d*) ((byte*) t + 548)).Contains("sDelivery=uni"))
+        if (RootToString((StringRoot*) ((byte*) t + 548)).Contains("sDelivery=uni"))
         {
             *(int*) ((int*) t + 140) = 0;
         }
@@ -1768,7 +1768,7 @@ internal partial class Module1
         string[] array = null;
         text = "iMultiPort=";
 
-        text2 = GetRootString((d*) ((byte*) t + 548));
+        text2 = GetRootString((StringRoot*) ((byte*) t + 548));
         // If the marker is missing, IndexOf returns -1 and Remove(0, -1) throws
         // ArgumentOutOfRangeException. Nothing in this method catches it.
         var num = text2.IndexOf("iMultiAdd1=");
@@ -1800,10 +1800,10 @@ internal partial class Module1
             num6
         };
 
-        AssignRoot((d*) ((byte*) t + 552), string.Format("{0}.{1}.{2}.{3}", arg));
+        AssignRoot((StringRoot*) ((byte*) t + 552), string.Format("{0}.{1}.{2}.{3}", arg));
         // The port is read from a fresh copy of the info text, because text2 has already been
         // trimmed above.
-        text2 = GetRootString((d*) ((byte*) t + 548));
+        text2 = GetRootString((StringRoot*) ((byte*) t + 548));
         num2 = text2.IndexOf(text);
         var num7 = text2.IndexOf("iHttpPort=");
         num2 += text.Length;
@@ -1821,7 +1821,7 @@ internal partial class Module1
 
     internal static unsafe string GetMulticastAddress(CqhPanasonicHttpClient* t)
     {
-        var result = GetRootString((d*) ((byte*) t + 552));
+        var result = GetRootString((StringRoot*) ((byte*) t + 552));
         return result;
     }
 
@@ -1978,13 +1978,13 @@ internal partial class Module1
 
     internal static unsafe string GetCameraInfo(CqhPanasonicHttpClient* t)
     {
-        var result = GetRootString((d*) ((byte*) t + 548));
+        var result = GetRootString((StringRoot*) ((byte*) t + 548));
         return result;
     }
 
     internal static unsafe string GetModelInfo(CqhPanasonicHttpClient* t)
     {
-        var result = GetRootString((d*) ((byte*) t + 544));
+        var result = GetRootString((StringRoot*) ((byte*) t + 544));
         return result;
     }
 
@@ -1998,9 +1998,9 @@ internal partial class Module1
     {
         string text = null;
         uint num;
-        if (RootToString((d*) ((byte*) t + 548)).Contains("UID="))
+        if (RootToString((StringRoot*) ((byte*) t + 548)).Contains("UID="))
         {
-            text = RootToString((d*) ((byte*) t + 548)).Replace("UID=", "");
+            text = RootToString((StringRoot*) ((byte*) t + 548)).Replace("UID=", "");
             var num2 = text.IndexOf("ImageFormat=");
             text = text.Remove(num2, text.Length - num2);
             num = (uint) Convert.ToInt32(text);
@@ -2027,7 +2027,7 @@ internal partial class Module1
     internal static unsafe bool IsNp1000Series(CqhPanasonicHttpClient* t)
     {
         bool result;
-        if (RootToString((d*) ((byte*) t + 544)).Contains("WV-NP1000") || RootToString((d*) ((byte*) t + 544)).Contains("WV-NP1004"))
+        if (RootToString((StringRoot*) ((byte*) t + 544)).Contains("WV-NP1000") || RootToString((StringRoot*) ((byte*) t + 544)).Contains("WV-NP1004"))
         {
             result = true;
         }
@@ -2043,7 +2043,7 @@ internal partial class Module1
     /// Same as ConstructRoot but roots the given string immediately, so the handle is never left
     /// empty.
     /// </summary>
-    internal static unsafe d* ConstructRoot(d* t, string t0)
+    internal static unsafe StringRoot* ConstructRoot(StringRoot* t, string t0)
     {
         var result = t;
         var zero = (IntPtr) GCHandle.Alloc(t0);
@@ -2051,7 +2051,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe string RootToString(d* t)
+    internal static unsafe string RootToString(StringRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2128,7 +2128,7 @@ internal partial class Module1
     /// Roots a response in native memory with the same handle rules as ConstructRoot, and must be
     /// freed with DestroyResponseRoot.
     /// </summary>
-    internal static unsafe dj* ConstructResponseRoot(dj* t, HttpWebResponse t0)
+    internal static unsafe ResponseRoot* ConstructResponseRoot(ResponseRoot* t, HttpWebResponse t0)
     {
         var result = t;
         var zero = (IntPtr) GCHandle.Alloc(t0);
@@ -2137,7 +2137,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void DestroyResponseRoot(dj* t)
+    internal static unsafe void DestroyResponseRoot(ResponseRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2146,7 +2146,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe dj* AssignResponseRoot(dj* t0, HttpWebResponse t)
+    internal static unsafe ResponseRoot* AssignResponseRoot(ResponseRoot* t0, HttpWebResponse t)
     {
         var result = t0;
         var intPtr = new IntPtr(*(int*) t0);
@@ -2155,14 +2155,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe HttpWebResponse GetResponse(dj* t)
+    internal static unsafe HttpWebResponse GetResponse(ResponseRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
         return (HttpWebResponse) gcHandle.Target;
     }
 
-    internal static unsafe HttpWebResponse ResponseFromRoot(dj* t)
+    internal static unsafe HttpWebResponse ResponseFromRoot(ResponseRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2172,7 +2172,7 @@ internal partial class Module1
     /// <summary>
     /// Roots a stream, and must be freed with DestroyStreamRoot.
     /// </summary>
-    internal static unsafe dk* ConstructStreamRoot(dk* t, Stream t0)
+    internal static unsafe StreamRoot* ConstructStreamRoot(StreamRoot* t, Stream t0)
     {
         var result = t;
         var zero = (IntPtr) GCHandle.Alloc(t0);
@@ -2181,7 +2181,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void DestroyStreamRoot(dk* t)
+    internal static unsafe void DestroyStreamRoot(StreamRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2190,7 +2190,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe dk* AssignStreamRoot(dk* t0, Stream t)
+    internal static unsafe StreamRoot* AssignStreamRoot(StreamRoot* t0, Stream t)
     {
         var result = t0;
         var intPtr = new IntPtr(*(int*) t0);
@@ -2199,7 +2199,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe Stream GetStream(dk* t)
+    internal static unsafe Stream GetStream(StreamRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2209,7 +2209,7 @@ internal partial class Module1
     /// <summary>
     /// Roots a reader, and must be freed with DestroyReaderRoot.
     /// </summary>
-    internal static unsafe dl* ConstructReaderRoot(dl* t, StreamReader t0)
+    internal static unsafe ReaderRoot* ConstructReaderRoot(ReaderRoot* t, StreamReader t0)
     {
         var result = t;
         var zero = (IntPtr) GCHandle.Alloc(t0);
@@ -2218,7 +2218,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void DestroyReaderRoot(dl* t)
+    internal static unsafe void DestroyReaderRoot(ReaderRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2227,7 +2227,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe dl* AssignReaderRoot(dl* t0, StreamReader t)
+    internal static unsafe ReaderRoot* AssignReaderRoot(ReaderRoot* t0, StreamReader t)
     {
         var result = t0;
         var intPtr = new IntPtr(*(int*) t0);
@@ -2236,7 +2236,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe StreamReader GetReader(dl* t)
+    internal static unsafe StreamReader GetReader(ReaderRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2247,86 +2247,86 @@ internal partial class Module1
     /// Same layout as the device list: a head node at offset 20, begin is head's next, and end is
     /// the head.
     /// </summary>
-    internal static unsafe std.bj.di* GetFrameListBegin(
-        std.bj* t,
-        std.bj.di* aResult)
+    internal static unsafe std.FrameList.Iterator* GetFrameListBegin(
+        std.FrameList* t,
+        std.FrameList.Iterator* aResult)
     {
-        ConstructFrameIterator(aResult, *GetNextFrameNode(*(std.bl._Node**) ((byte*) t + 20)), t);
+        ConstructFrameIterator(aResult, *GetNextFrameNode(*(std.FrameListNodes._Node**) ((byte*) t + 20)), t);
         var result = aResult;
         return result;
     }
 
-    internal static unsafe std.bj.di* GetFrameListEnd(
-        std.bj* t,
-        std.bj.di* aResult)
+    internal static unsafe std.FrameList.Iterator* GetFrameListEnd(
+        std.FrameList* t,
+        std.FrameList.Iterator* aResult)
     {
-        ConstructFrameIterator(aResult, *(std.bl._Node**) ((byte*) t + 20), t);
+        ConstructFrameIterator(aResult, *(std.FrameListNodes._Node**) ((byte*) t + 20), t);
         var result = aResult;
         return result;
     }
 
-    internal static unsafe std.bl._Node** GetNextFrameNode(std.bl._Node* _Pnode)
+    internal static unsafe std.FrameListNodes._Node** GetNextFrameNode(std.FrameListNodes._Node* _Pnode)
     {
-        std.bl._Node** result = (std.bl._Node**) ((int*) _Pnode + 0);
+        std.FrameListNodes._Node** result = (std.FrameListNodes._Node**) ((int*) _Pnode + 0);
         return result;
     }
 
-    internal static unsafe std.bl._Node** GetPrevFrameNode(std.bl._Node* _Pnode)
+    internal static unsafe std.FrameListNodes._Node** GetPrevFrameNode(std.FrameListNodes._Node* _Pnode)
     {
-        std.bl._Node** result = (std.bl._Node**) ((byte*) _Pnode + 4);
+        std.FrameListNodes._Node** result = (std.FrameListNodes._Node**) ((byte*) _Pnode + 4);
         return result;
     }
 
     internal static unsafe void DeallocateFrameNode(
-        std.bo* t,
-        std.bl._Node* _Ptr,
+        std.FrameNodeAllocator* t,
+        std.FrameListNodes._Node* _Ptr,
         uint _Count)
     {
         delete(_Ptr);
     }
 
     internal static unsafe void DestroyFrameNodeSlot(
-        std.bp* t,
-        std.bl._Node** _Ptr)
+        std.FrameNodePointerAllocator* t,
+        std.FrameListNodes._Node** _Ptr)
     {
         DestroyFrameNodePointer(_Ptr);
     }
 
-    internal static unsafe std.bj.di* ConstructFrameIterator(std.bj.di* t, std.bl._Node* _Pnode, std.bj* _Plist)
+    internal static unsafe std.FrameList.Iterator* ConstructFrameIterator(std.FrameList.Iterator* t, std.FrameListNodes._Node* _Pnode, std.FrameList* _Plist)
     {
-        ConstructFrameConstIterator((std.bj.dh*) t, _Pnode, _Plist);
+        ConstructFrameConstIterator((std.FrameList.ConstIterator*) t, _Pnode, _Plist);
         var result = t;
         return result;
     }
 
-    internal static unsafe std.bl._Node* GetFrameIteratorNode(std.bj.dh* t)
+    internal static unsafe std.FrameListNodes._Node* GetFrameIteratorNode(std.FrameList.ConstIterator* t)
     {
-        var result = *(std.bl._Node**) ((int*) t + 1);
+        var result = *(std.FrameListNodes._Node**) ((int*) t + 1);
         return result;
     }
 
-    internal static unsafe s_QSR_HWAFrame** GetNodeFrame(std.bl._Node* _Pnode)
+    internal static unsafe s_QSR_HWAFrame** GetNodeFrame(std.FrameListNodes._Node* _Pnode)
     {
         s_QSR_HWAFrame** result = (s_QSR_HWAFrame**) ((int*) _Pnode + 2);
         return result;
     }
 
-    internal static unsafe uint GetFrameListMaxSize(std.bj* t)
+    internal static unsafe uint GetFrameListMaxSize(std.FrameList* t)
     {
-        var result = GetFrameAllocatorMaxSize((std.dm*) ((byte*) t + 16));
+        var result = GetFrameAllocatorMaxSize((std.FrameAllocator*) ((byte*) t + 16));
         return result;
     }
 
     internal static unsafe void ConstructFrameSlot(
-        std.dm* t,
+        std.FrameAllocator* t,
         s_QSR_HWAFrame** _Ptr,
         s_QSR_HWAFrame** _Val)
     {
         ConstructFramePointer(_Ptr, _Val);
     }
 
-    internal static unsafe std.bl._Node* AllocateFrameNode(
-        std.bo* t,
+    internal static unsafe std.FrameListNodes._Node* AllocateFrameNode(
+        std.FrameNodeAllocator* t,
         uint _Count)
     {
         var result = AllocateFrameNodes(_Count, 0);
@@ -2334,17 +2334,17 @@ internal partial class Module1
     }
 
     internal static unsafe void ConstructFrameNodeSlot(
-        std.bp* t,
-        std.bl._Node** _Ptr,
-        std.bl._Node** _Val)
+        std.FrameNodePointerAllocator* t,
+        std.FrameListNodes._Node** _Ptr,
+        std.FrameListNodes._Node** _Val)
     {
         ConstructFrameNodePointer(_Ptr, _Val);
     }
 
-    internal static unsafe std.bj.dh* ConstructFrameConstIterator(std.bj.dh* t, std.bl._Node* _Pnode, std.bj* _Plist)
+    internal static unsafe std.FrameList.ConstIterator* ConstructFrameConstIterator(std.FrameList.ConstIterator* t, std.FrameListNodes._Node* _Pnode, std.FrameList* _Plist)
     {
-        ConstructFrameIteratorBase((std.dn*) t);
-        *(std.bl._Node**) ((int*) t + 1) = _Pnode;
+        ConstructFrameIteratorBase((std.FrameIteratorBase*) t);
+        *(std.FrameListNodes._Node**) ((int*) t + 1) = _Pnode;
         if (_Plist == null)
         {
             _invalid_parameter_noinfo();
@@ -2354,19 +2354,19 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe std.dn* ConstructFrameIteratorBase(std.dn* t)
+    internal static unsafe std.FrameIteratorBase* ConstructFrameIteratorBase(std.FrameIteratorBase* t)
     {
-        ConstructFrameIteratorBaseAux((std.dp*) t);
+        ConstructFrameIteratorBaseAux((std.FrameIteratorBaseAux*) t);
         return t;
     }
 
-    internal static unsafe std.dp* ConstructFrameIteratorBaseAux(std.dp* t)
+    internal static unsafe std.FrameIteratorBaseAux* ConstructFrameIteratorBaseAux(std.FrameIteratorBaseAux* t)
     {
         InitIteratorBase((std._Iterator_base_aux*) t);
         return t;
     }
 
-    internal static unsafe uint GetFrameAllocatorMaxSize(std.dm* t)
+    internal static unsafe uint GetFrameAllocatorMaxSize(std.FrameAllocator* t)
     {
         const uint num = 1073741823;
         var num2 = 0u;
@@ -2384,7 +2384,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyFrameNodePointer(std.bl._Node** _Ptr)
+    internal static unsafe void DestroyFrameNodePointer(std.FrameListNodes._Node** _Ptr)
     {
     }
 
@@ -2401,18 +2401,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructFrameNodePointer(std.bl._Node** _Ptr, std.bl._Node** _Val)
+    internal static unsafe void ConstructFrameNodePointer(std.FrameListNodes._Node** _Ptr, std.FrameListNodes._Node** _Val)
     {
-        std.bl._Node** value;
+        std.FrameListNodes._Node** value;
         void* where = _Ptr;
-        value = (std.bl._Node**) @new(4u, where);
+        value = (std.FrameListNodes._Node**) @new(4u, where);
         if (value != null)
         {
             *(int*) value = *(int*) _Val;
         }
     }
 
-    internal static unsafe Stream StreamFromRoot(dk* t)
+    internal static unsafe Stream StreamFromRoot(StreamRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2420,14 +2420,14 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe dl* ConstructReaderRoot(dl* t)
+    internal static unsafe ReaderRoot* ConstructReaderRoot(ReaderRoot* t)
     {
         var zero = (IntPtr) GCHandle.Alloc(null);
         *(int*) t = zero.ToInt32();
         return t;
     }
 
-    internal static unsafe StreamReader ReaderFromRoot(dl* t)
+    internal static unsafe StreamReader ReaderFromRoot(ReaderRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2442,7 +2442,7 @@ internal partial class Module1
     /// Roots a UdpClient, and must be freed with DestroyUdpRoot. Freeing the handle does not close
     /// the socket.
     /// </summary>
-    internal static unsafe ec* ConstructUdpRoot(ec* t, UdpClient t0)
+    internal static unsafe UdpClientRoot* ConstructUdpRoot(UdpClientRoot* t, UdpClient t0)
     {
         var result = t;
         var zero = (IntPtr) GCHandle.Alloc(t0);
@@ -2451,7 +2451,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void DestroyUdpRoot(ec* t)
+    internal static unsafe void DestroyUdpRoot(UdpClientRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
@@ -2460,7 +2460,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe ec* AssignUdpRoot(ec* t0, UdpClient t)
+    internal static unsafe UdpClientRoot* AssignUdpRoot(UdpClientRoot* t0, UdpClient t)
     {
         var result = t0;
         var intPtr = new IntPtr(*(int*) t0);
@@ -2469,14 +2469,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe UdpClient GetUdpClient(ec* t)
+    internal static unsafe UdpClient GetUdpClient(UdpClientRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;
         return (UdpClient) gcHandle.Target;
     }
 
-    internal static unsafe UdpClient UdpClientFromRoot(ec* t)
+    internal static unsafe UdpClient UdpClientFromRoot(UdpClientRoot* t)
     {
         var intPtr = new IntPtr(*(int*) t);
         var gcHandle = (GCHandle) intPtr;

@@ -116,42 +116,39 @@ internal enum __enative_startup_state { }
 /// A GC-handle slot that roots a string.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct d { }
+internal struct StringRoot { }
 
 /// <summary>
 /// A GC-handle slot that roots an HttpWebResponse.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct dj { }
+internal struct ResponseRoot { }
 
 /// <summary>
 /// A GC-handle slot that roots a Stream.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct dk { }
+internal struct StreamRoot { }
 
 /// <summary>
 /// A GC-handle slot that roots a StreamReader.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct dl { }
+internal struct ReaderRoot { }
 
 /// <summary>
 /// A GC-handle slot that roots a UdpClient.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct ec { }
+internal struct UdpClientRoot { }
 
-namespace a
-{
-    /// <summary>
-    /// The char[256] that CopyName fills.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 256)]
-    internal struct bu { }
-}
+/// <summary>
+/// The char[256] that CopyName fills.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 256)]
+internal struct NameBuffer { }
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// The C++/CLI module's start-up object: a GC-handle slot that roots the message of the stage
@@ -175,27 +172,33 @@ namespace std
 {
     internal struct exception { }
 
-    internal struct m { }
+    internal struct bad_alloc { }
 
     internal struct _Container_base_aux { }
 
     internal struct _Iterator_base_aux { }
 
-    internal struct be
+    /// <summary>
+    /// A list of device pointers, its sentinel head node at 20.
+    /// </summary>
+    internal struct DeviceList
     {
-        internal struct bf { }
+        internal struct ConstIterator { }
 
-        internal struct bg { }
+        internal struct Iterator { }
     }
 
-    internal struct bj
+    /// <summary>
+    /// A list of audio frame pointers, its sentinel head node at 20.
+    /// </summary>
+    internal struct FrameList
     {
-        internal struct dh { }
+        internal struct ConstIterator { }
 
-        internal struct di { }
+        internal struct Iterator { }
     }
 
-    internal struct bk
+    internal struct DeviceListNodes
     {
         /// <summary>
         /// A device list node: next, prev and the value, in 4-byte slots.
@@ -204,7 +207,7 @@ namespace std
         internal struct _Node { }
     }
 
-    internal struct bl
+    internal struct FrameListNodes
     {
         /// <summary>
         /// A frame list node: next, prev and the value, in 4-byte slots.
@@ -213,25 +216,25 @@ namespace std
         internal struct _Node { }
     }
 
-    internal struct bm { }
+    internal struct DeviceNodeAllocator { }
 
-    internal struct bn { }
+    internal struct DeviceNodePointerAllocator { }
 
-    internal struct bo { }
+    internal struct FrameNodeAllocator { }
 
-    internal struct bp { }
+    internal struct FrameNodePointerAllocator { }
 
-    internal struct bq { }
+    internal struct DeviceAllocator { }
 
-    internal struct br { }
+    internal struct DeviceIteratorBase { }
 
-    internal struct bs { }
+    internal struct DeviceIteratorBaseAux { }
 
-    internal struct dm { }
+    internal struct FrameAllocator { }
 
-    internal struct dn { }
+    internal struct FrameIteratorBase { }
 
-    internal struct dp { }
+    internal struct FrameIteratorBaseAux { }
 }
 
 namespace Panasonic.wv_cmn

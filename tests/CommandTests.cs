@@ -85,9 +85,9 @@ public unsafe class CommandTests
     {
         var name = stackalloc sbyte[256];
 
-        Assert.Equal(0, Module1.CopyName((a.bu*) name, Driver.Ansi("admin")));
+        Assert.Equal(0, Module1.CopyName((NameBuffer*) name, Driver.Ansi("admin")));
         Assert.Equal("admin", new string(name));
-        Assert.Equal(34, Module1.CopyName((a.bu*) name, Driver.Ansi(new string('x', 256))));
+        Assert.Equal(34, Module1.CopyName((NameBuffer*) name, Driver.Ansi(new string('x', 256))));
         Assert.Equal("", new string(name));
     }
 }

@@ -140,8 +140,8 @@ public unsafe class DriverTests
     private static CqhPanasonicHttpClient* WithInfo(string sModelInfo, string sCameraInfo)
     {
         var pHttpClient = Driver.Client(Driver.New("127.0.0.1", 80, "admin", "12345"));
-        Module1.AssignRoot((d*) ((byte*) pHttpClient + 544), sModelInfo);
-        Module1.AssignRoot((d*) ((byte*) pHttpClient + 548), sCameraInfo);
+        Module1.AssignRoot((StringRoot*) ((byte*) pHttpClient + 544), sModelInfo);
+        Module1.AssignRoot((StringRoot*) ((byte*) pHttpClient + 548), sCameraInfo);
         return pHttpClient;
     }
 }
