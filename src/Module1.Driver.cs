@@ -31,7 +31,7 @@ internal partial class Module1
         ConstructRoot((StringRoot*) ((byte*) t + 548), "");
         ConstructRoot((StringRoot*) ((byte*) t + 552));
         *(int*) ((int*) t + 139) = 0;
-        *(int*) ((int*) t + 140) = 0;
+        *(int*) ((int*) t + 140) = (int) CqhPanasonicHttpClient.PanasonicDeliveryMethod.eUnicast;
         *(int*) ((int*) t + 141) = nTimeout;
         return t;
     }

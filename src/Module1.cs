@@ -782,7 +782,7 @@ internal partial class Module1
 
     internal static unsafe int DoNothing(void* cookie)
     {
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -886,7 +886,7 @@ internal partial class Module1
             // that brings the count to zero, runs the process-wide teardown.
             bool num = Interlocked.Decrement(ref loadCount) == 0;
             Module1._app_exit_callback();
-            if ((byte)(num ? 1 : 0) != 0)
+            if (num)
             {
                 UninitializePerProcess();
             }
@@ -965,7 +965,7 @@ internal partial class Module1
                 Cleanup(t, null);
             }
 
-            ThrowModuleLoadException(GetRootString((StringRoot*)t), (Exception)null);
+            ThrowModuleLoadException(GetRootString((StringRoot*)t), null);
         }
     }
 
@@ -1102,9 +1102,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        var flag = true;
         var result = 0;
-        if (TryAddRefAtExitLock() == flag)
+        if (TryAddRefAtExitLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_m = (void**) _encode_pointer(intPtr.ToPointer());
@@ -1123,8 +1122,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        var flag = true;
-        if (TryAddRefAtExitLock() == flag)
+        if (TryAddRefAtExitLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (void**) _encode_pointer(intPtr.ToPointer());
@@ -1422,7 +1420,7 @@ internal partial class Module1
 
     internal static unsafe std.DeviceListNodes._Node** GetNextNode(std.DeviceListNodes._Node* _Pnode)
     {
-        std.DeviceListNodes._Node** result = (std.DeviceListNodes._Node**) ((int*) _Pnode + 0);
+        std.DeviceListNodes._Node** result = (std.DeviceListNodes._Node**) _Pnode;
         return result;
     }
 
@@ -1753,11 +1751,11 @@ internal partial class Module1
     {
         if (RootToString((StringRoot*) ((byte*) t + 548)).Contains("sDelivery=uni"))
         {
-            *(int*) ((int*) t + 140) = 0;
+            *(int*) ((int*) t + 140) = (int) CqhPanasonicHttpClient.PanasonicDeliveryMethod.eUnicast;
         }
         else
         {
-            *(int*) ((int*) t + 140) = (int) 1uL;
+            *(int*) ((int*) t + 140) = (int) CqhPanasonicHttpClient.PanasonicDeliveryMethod.eMulticast;
         }
     }
 
@@ -1928,7 +1926,6 @@ internal partial class Module1
         bool result;
         string text = null;
         string text2 = null;
-        text = null;
         text = new string((sbyte*) ((int*) t + 8));
         text2 = new string((sbyte*) ((int*) t + 72));
         if (text != "" && text2 != "")
@@ -1953,7 +1950,6 @@ internal partial class Module1
     {
         string text = null;
         string text2 = null;
-        text = null;
         text2 = new string((sbyte*) ((int*) t + 8)) + ":";
         text = text2 + new string((sbyte*) ((int*) t + 72));
         text2 = "Authorization: Basic " + Convert.ToBase64String(Encoding.Default.GetBytes(text));
@@ -1962,7 +1958,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Any path the command produces is discarded, and only the result code is returned.
+    /// The body of the answer is discarded, and only the result code is returned.
     /// </summary>
     internal static unsafe e_QSR_RESULT SendCommand(
         CqhPanasonicHttpClient* t,
@@ -1971,8 +1967,8 @@ internal partial class Module1
         [MarshalAs(UnmanagedType.U1)] bool bKeepAlive)
     {
         string command = new string(szCommand);
-        var result_Path = "";
-        var result = SendCommand(t, command, ref result_Path, pDebugEntity, bKeepAlive);
+        var sResult = "";
+        var result = SendCommand(t, command, ref sResult, pDebugEntity, bKeepAlive);
         return result;
     }
 
@@ -2267,7 +2263,7 @@ internal partial class Module1
 
     internal static unsafe std.FrameListNodes._Node** GetNextFrameNode(std.FrameListNodes._Node* _Pnode)
     {
-        std.FrameListNodes._Node** result = (std.FrameListNodes._Node**) ((int*) _Pnode + 0);
+        std.FrameListNodes._Node** result = (std.FrameListNodes._Node**) _Pnode;
         return result;
     }
 

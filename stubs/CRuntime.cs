@@ -1,6 +1,6 @@
 // Stand-in for the C runtime and the C++/CLI support library that the module imports natively
 // (operator new and delete, pointer encoding, strcpy_s, the invalid-parameter handler, _cexit and
-// the module-load exceptions and unload registration). Only the functions that a job calls are here.
+// the module-load exceptions and unload registration). Only the functions that the running module calls are here.
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
